@@ -2,10 +2,7 @@ using System;
 using Rhino;
 using Rhino.Commands;
 using Rhino.Geometry;
-using Rhino.Input;
-using Rhino.Input.Custom;
 using Rhino.PlugIns;
-using Rhino.UI;
 using Rhino.DocObjects;
 using Rhino.DocObjects.Tables;
 

@@ -1,7 +1,6 @@
 using System;
 using Rhino;
 using Rhino.Commands;
-using Rhino.Input;
 
 namespace rh_plugin
 {
