@@ -26,7 +26,7 @@ namespace rh_plugin
     public override string EnglishName
     {
       // Name the command is registered and typed under.
-      get { return "Run fs command"; }
+      get { return "RunFsCommand"; }
     }
 
     ///<summary>Perform Command</summary>

@@ -78,6 +78,15 @@ namespace Rhino.Commands
   {
     public abstract string EnglishName { get; }
 
+    /// <summary>
+    /// A command name is a letter followed by letters, digits and underscores: the command line
+    /// ends a word at a space, so a name with a space can't be typed.
+    /// </summary>
+    public static bool IsValidCommandName(string name)
+    {
+      return !string.IsNullOrEmpty(name) && char.IsLetter(name[0]) && System.Linq.Enumerable.All(name, c => char.IsLetterOrDigit(c) || c == '_');
+    }
+
     public abstract Rhino.Commands.Result RunCommand(Rhino.RhinoDoc doc, Rhino.Commands.RunMode mode);
   }
 }

@@ -19,6 +19,10 @@ namespace RhinoHost
       foreach (System.Type type in types) {
         if (typeof(Rhino.Commands.Command).IsAssignableFrom(type)) {
           Rhino.Commands.Command command = (Rhino.Commands.Command)System.Activator.CreateInstance(type);
+          if (!Rhino.Commands.Command.IsValidCommandName(command.EnglishName)) {
+            Rhino.RhinoApp.WriteLine("Command not registered, its name is not valid: " + command.EnglishName);
+            continue;
+          }
           commands[command.EnglishName] = command;
         }
       }

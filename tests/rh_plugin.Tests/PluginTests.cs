@@ -29,6 +29,7 @@ namespace rh_plugin.Tests
       VisualARQ.Script.AddWallStyle("Brick 30");
       Rhino.Commands.Command command = (Rhino.Commands.Command)System.Activator.CreateInstance(typeof(rh_plugin.rhPluginCmd));
       string wall = "Wall Generic 20 from 1,2,3 to 11,22.1,30.1";
+      Assert.True(Rhino.Commands.Command.IsValidCommandName(command.EnglishName));
 
       Assert.Equal(new[] { "test", wall }, Run(command, doc));
       Assert.Equal(new[] { "test", wall, wall }, Run(command, doc));
