@@ -101,8 +101,9 @@ namespace PluginSupport
         x},null));
 
         // A new command-line log is created for every value printed.
-        Rhino.FileIO.TextLog log = Rhino.FileIO.TextLog.NewCommandLine();
-        log.Print(text);
+        using (Rhino.FileIO.TextLog log = Rhino.FileIO.TextLog.NewCommandLine()) {
+          log.Print(text);
+        }
 
         return null;
       }

@@ -122,7 +122,7 @@ namespace Rhino.Geometry
 
 namespace Rhino.FileIO
 {
-  public class TextLog
+  public class TextLog : System.IDisposable
   {
     /// <summary>
     /// A log that writes to the command line, each Print one entry on its own line.
@@ -135,6 +135,13 @@ namespace Rhino.FileIO
     public void Print(string text)
     {
       Rhino.RhinoApp.WriteLine(text);
+    }
+
+    /// <summary>
+    /// Releases the log; this stand-in holds nothing native to release.
+    /// </summary>
+    public void Dispose()
+    {
     }
   }
 }
