@@ -258,11 +258,9 @@ namespace rh_plugin
       else if (obj is null)
         return 1;
       else {
-        int tag1 = this._tag;
-        int tag2 = obj._tag;
         // Tags lie in 0..10, so the difference never overflows; for example Roof (5) against Slab
         // (1) gives 4.
-        return tag1 == tag2 ? 0 : tag1 - tag2;
+        return this._tag == obj._tag ? 0 : this._tag - obj._tag;
       }
     }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -284,9 +282,7 @@ namespace rh_plugin
       if (obj2 is null)
         return 1;
       else {
-        int tag1 = this._tag;
-        int tag2 = obj2._tag;
-        return tag1 == tag2 ? 0 : tag1 - tag2;
+        return this._tag == obj2._tag ? 0 : this._tag - obj2._tag;
       }
     }
 
@@ -320,9 +316,7 @@ namespace rh_plugin
         if (obj2 is null)
           return false;
         else {
-          int tag1 = this._tag;
-          int tag2 = obj2._tag;
-          return tag1 == tag2;
+          return this._tag == obj2._tag;
         }
       }
     }
@@ -338,9 +332,7 @@ namespace rh_plugin
       else if (obj is null)
         return false;
       else {
-        int tag1 = this._tag;
-        int tag2 = obj._tag;
-        return tag1 == tag2;
+        return this._tag == obj._tag;
       }
     }
 
