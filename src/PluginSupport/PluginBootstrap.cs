@@ -53,8 +53,7 @@ namespace PluginSupport
       /// </summary>
       public override Microsoft.FSharp.Core.Unit Invoke(T x)
       {
-        string text;
-        text = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<string>(new Microsoft.FSharp.Core.PrintfFormat<string,Microsoft.FSharp.Core.Unit,string,string,T>("%P()", new object[] {
+        string text = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<string>(new Microsoft.FSharp.Core.PrintfFormat<string,Microsoft.FSharp.Core.Unit,string,string,T>("%P()", new object[] {
         x},null));
 
         Rhino.RhinoApp.WriteLine(text);
@@ -96,8 +95,7 @@ namespace PluginSupport
 
       public override Microsoft.FSharp.Core.Unit Invoke(T x)
       {
-        string text;
-        text = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<string>(new Microsoft.FSharp.Core.PrintfFormat<string,Microsoft.FSharp.Core.Unit,string,string,T>("%P()", new object[] {
+        string text = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<string>(new Microsoft.FSharp.Core.PrintfFormat<string,Microsoft.FSharp.Core.Unit,string,string,T>("%P()", new object[] {
         x},null));
 
         // A new command-line log is created for every value printed.
@@ -126,11 +124,10 @@ namespace PluginSupport
       /// </summary>
       public override Microsoft.FSharp.Core.Unit Invoke(rh_plugin.Obj o)
       {
-        Microsoft.FSharp.Core.FSharpTypeFunc print = this.print;
         if (o.Tag == 0) {
-          return ((Microsoft.FSharp.Core.FSharpFunc<rh_plugin.Obj,Microsoft.FSharp.Core.Unit>)print.Specialize<rh_plugin.Obj>()).Invoke(o);
+          return ((Microsoft.FSharp.Core.FSharpFunc<rh_plugin.Obj,Microsoft.FSharp.Core.Unit>)this.print.Specialize<rh_plugin.Obj>()).Invoke(o);
         } else {
-          return ((Microsoft.FSharp.Core.FSharpFunc<rh_plugin.Obj,Microsoft.FSharp.Core.Unit>)print.Specialize<rh_plugin.Obj>()).Invoke(o);
+          return ((Microsoft.FSharp.Core.FSharpFunc<rh_plugin.Obj,Microsoft.FSharp.Core.Unit>)this.print.Specialize<rh_plugin.Obj>()).Invoke(o);
         }
       }
     }
