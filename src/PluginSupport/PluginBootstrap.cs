@@ -49,7 +49,7 @@ namespace PluginSupport
       }
 
       /// <summary>
-      /// Formats the value with the F# "%A"-style printer and writes it as one command-line line.
+      /// Formats the value with its ToString and writes it as one command-line line.
       /// </summary>
       public override Microsoft.FSharp.Core.Unit Invoke(T x)
       {
